@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public partial class ForParentManager : MonoBehaviour {
+
+	OptionToggleButton showPromotionToggle;
+
+	bool animationPlayed;
+	
+	void Awake(){
+
+		
+	}
+	
+	void Start() {
+
+		init ();
+	}
+	
+	void LateUpdate(){
+
+	}
+	
+	void PlayAnimation() {
+	}
+
+	void OnToggleButton(OptionToggleButton button){
+
+	}
+	
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class TextBarBehaviour : MonoBehaviour {
+	
+	TextMesh inputText;
+    bool isKeyboardOpen;
+
+    string savedText;
+    TouchScreenKeyboard keyboard;
+	
+	// Use this for initialization
+	void Start () {	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		UpdateTextBox();
+	}
+	
+	void OnTouch(UnityInputDetectorTouch t){
+        TurnOnKeypad();
+	}
+	
+	void TurnOnKeypad()
+	{
+		this.keyboard = TouchScreenKeyboard.Open(savedText);
+    }
+	
+	void UpdateTextBox()
+    {
+    }
+
+	public void GetText()
+	{
+        savedText = keyboard == null ? "" : keyboard.text;
+        inputText.text = savedText;
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class AddLockShakerBehaviour : MonoBehaviour {
+
+	public GameObject addLock;
+
+	// Use this for initialization
+	void Start () {	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        
+    }
+	
+	void OnTouchRelease(UnityInputDetectorTouch touch)
+	{
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class LikeButton : MonoBehaviour {
+
+	private string facebookPageUrlObbeTor = "fb://profile/100000000000000";
+	private string facebookPageUrl = "https://www.facebook.com/examplestudio";
+	private string facebookPageUrlApp = "fb://profile/100000000000000";
+
+	private bool leftApp = false;
+	
+	void Start()
+    {
+	}
+
+	bool isOpeningFacebookPage = false;
+
+	void StoreFacebookPageUrl(){
+
+	}
+
+	void StoreFacebookPageAppUrl(){
+
+	}
+	
+	void Update()
+    {
+
+	}
+	
+	void OnTouchRelease(UnityInputDetectorTouch touch)
+	{
+
+	}
+	
+	void OnApplicationPause()
+	{
+
+	}
+	
+	void OpenFacebookPageOnAndroid()
+	{
+	
+	}
+}
