@@ -40,10 +40,14 @@ public partial class MouseBehaviour : MonoBehaviour
 		Hashtable param = new Hashtable();
 		param.Add(MoveObject3D.parameterNameEndPosition, OutPos);
 		param.Add(MoveObject3D.parameterNameTime, 1F);
-		param.Add(MoveObject3D.parameterNameCompletionDelegate, (MoveObject3D.CompletionDelegate)MouseRunningAwayDel);
+		param.Add(MoveObject3D.parameterNameCompletionDelegate, (MoveObject3D.CompletionDelegate)delegate { MouseRunningAwayDel(mouse); });
 		moveOut.MoveTo(param);
 
 		PlayRunningForOneSecond();
+	}
+
+	void PlayRunningForOneSecond()
+	{
 	}
 
 	void HideCheese()

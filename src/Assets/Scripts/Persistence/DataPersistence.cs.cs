@@ -16,6 +16,19 @@ public class DataPersistence
 
 	DirtyPlatesGameBehaviour dirtyPlatesGame;
 
+	static DataPersistence dataPersistence = null;
+
+	public static DataPersistence shareDataPersistence()
+	{
+		if(dataPersistence == null)
+		{
+			dataPersistence = new DataPersistence();
+		}
+		dataPersistence.mainBehaviour = (MainBehaviour)Object.FindObjectOfType(typeof(MainBehaviour));
+		dataPersistence.dirtyPlatesGame = (DirtyPlatesGameBehaviour)Object.FindObjectOfType(typeof(DirtyPlatesGameBehaviour));
+		return dataPersistence;
+	}
+
 	DataPersistence(){
 
 	}

@@ -16,6 +16,10 @@ public partial class ForParentManager : MonoBehaviour {
 		init ();
 	}
 	
+	void init()
+	{
+	}
+
 	void LateUpdate(){
 
 	}

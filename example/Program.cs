@@ -1,0 +1,96 @@
+// The host example: it does the engine's part for the game's scripts. It builds each scene from plain GameObjects
+// with the project's components (scenes are engine data, not project code), runs frames and passes on the commands
+// typed on standard input, one a line, as ../shared/DESIGN.md lists them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+Application.persistentDataPath = Directory.CreateDirectory("save").FullName;
+Engine.buildScene = Scenes.Build;
+Engine.Load("Logo");
+for (string line; (line = Console.ReadLine()) != null && line != "quit";)
+{
+	string[] a = line.Split(' ');
+	try
+	{
+		GameObject target = a[0] is "touch" or "release" or "show" ? GameObject.Find(a[1]) ?? throw new Exception("no object " + a[1]) : null;
+		Vector3 at = a.Length > 3 ? new Vector3(float.Parse(a[2]), float.Parse(a[3]), target.transform.position.z) : target?.transform.position ?? Vector3.zero;
+		switch (a[0])
+		{
+			case "frames": for (int i = int.Parse(a[1]); i > 0; i--) Engine.Frame(); break;
+			case "touch": UnityInputDetectorBehaviour.Touch(target, at); break;
+			case "release": UnityInputDetectorBehaviour.Release(target, at); break;
+			case "key" when a[1] == "escape": Input.keyUp = KeyCode.Escape; Engine.Frame(); break;
+			case "drag":
+				Input.mouseButton = true;
+				for (int i = 0; i <= 5; i++) { Input.mousePosition = new Vector3(0, float.Parse(a[1]) + (float.Parse(a[2]) - float.Parse(a[1])) * i / 5, 0); Engine.Frame(); }
+				Input.mouseButton = false;
+				Engine.Frame();
+				break;
+			case "type": TouchScreenKeyboard.current.text = line.Substring(5); TouchScreenKeyboard.current.done = true; break;
+			case "level": Engine.Load(a[1]); break;
+			case "show": Scenes.Show(target.transform); break;
+			case "finish":
+				DataPersistence.shareDataPersistence().miniGameUpdate(true);
+				LoadingScreenBehaviour.nextScene = "Main";
+				Application.LoadLevel("Loading");
+				break;
+			default: throw new Exception("unknown command " + line);
+		}
+	}
+	catch (Exception e) { Console.WriteLine(e.Message); }
+}
+Engine.Quit();
+
+static class Scenes
+{
+	static Dictionary<string, GameObject> made;
+
+	public static void Build(string level)
+	{
+		made = new Dictionary<string, GameObject>();
+		switch (level)
+		{
+			case "Logo": O("Logo", 0, 0, typeof(LogoScript)); break;
+			case "Loading": O("LoadingScreen", 0, 0, typeof(LoadingScreenBehaviour), typeof(Animation)); break;
+			default: O("BackButton", 0, 0, typeof(BackButtonBehaviour)); break;
+		}
+	}
+
+	// Makes the object at this path, under the one made before at its parent's path, with these components.
+	static GameObject O(string path, float x, float y, params Type[] components)
+	{
+		int slash = path.LastIndexOf('/');
+		GameObject g = made[path] = new GameObject(path.Substring(slash + 1));
+		if (slash > 0) g.transform.parent = made[path.Substring(0, slash)].transform;
+		g.transform.localPosition = new Vector3(x, y, 0);
+		foreach (Type type in components)
+		{
+			Component c = g.AddComponent(type);
+			foreach (FieldInfo f in type.GetFields().Where(f => f.FieldType == typeof(AudioClip)))
+				f.SetValue(c, new AudioClip { name = f.Name });
+		}
+		return g;
+	}
+
+	public static void Show(Transform shown)
+	{
+		foreach (Transform t in shown.GetComponentsInChildren<Transform>())
+			Console.WriteLine(string.Join(" ", new[] { Path(t), t.position.ToString(), t.gameObject.activeInHierarchy ? "" : "inactive" }
+				.Concat(t.gameObject.GetComponents<Component>().Select(c => c switch
+				{
+					SpriteBase s => s.hidden ? "hidden" : "shown",
+					tk2dSprite s => "sprite:" + s.spriteName,
+					tk2dTextMesh m => "text:" + m.text,
+					TextMesh m => "text:" + m.text,
+					Renderer r => r.enabled ? "" : "renderer-off",
+					Collider k => k.enabled ? "" : "collider-off",
+					_ => ""
+				})).Where(s => s != "")));
+	}
+
+	static string Path(Transform t) => t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+}
