@@ -56,6 +56,11 @@ static class Scenes
 		{
 			case "Logo": O("Logo", 0, 0, typeof(LogoScript)); break;
 			case "Loading": O("LoadingScreen", 0, 0, typeof(LoadingScreenBehaviour), typeof(Animation)); break;
+			case "Main": break;
+			case "ForParents":
+				O("ForParents", 0, 0, typeof(AllBackButtonBehaviour));
+				O("ForParents/ReturnButton", -5, 3, typeof(ReturnToMainBehaviour));
+				break;
 			default: O("BackButton", 0, 0, typeof(BackButtonBehaviour)); break;
 		}
 	}

@@ -21,6 +21,9 @@ public class AllBackButtonBehaviour : MonoBehaviour {
 	
 	void LoadMain()
 	{
+		SetRotationBackOn();
+		LoadingScreenBehaviour.nextScene = "Main";
+		Application.LoadLevel("Loading");
 	}
 	
 	void SetRotationBackOn()

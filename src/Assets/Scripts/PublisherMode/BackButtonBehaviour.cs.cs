@@ -10,8 +10,15 @@ public class BackButtonBehaviour : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		if(Input.GetKeyUp(KeyCode.Escape) && !loading)
+		{
+			loading = true;
+			loadMain();
+		}
 	}
 	
 	void loadMain(){
+		LoadingScreenBehaviour.nextScene = "Main";
+		Application.LoadLevel("Loading");
 	}
 }

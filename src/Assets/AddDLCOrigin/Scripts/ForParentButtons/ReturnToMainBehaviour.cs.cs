@@ -13,5 +13,7 @@ public class ReturnToMainBehaviour : MonoBehaviour {
 	
 	void OnTouch(UnityInputDetectorTouch t)
 	{
+		LoadingScreenBehaviour.nextScene = "Main";
+		Application.LoadLevel("Loading");
 	}
 }
