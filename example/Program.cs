@@ -56,7 +56,45 @@ static class Scenes
 		{
 			case "Logo": O("Logo", 0, 0, typeof(LogoScript)); break;
 			case "Loading": O("LoadingScreen", 0, 0, typeof(LoadingScreenBehaviour), typeof(Animation)); break;
-			case "Main": break;
+			case "Main":
+				O("Camera", 0, 30, typeof(Camera), typeof(BuildingScrollingBehaviour));
+				O("StartScreen", 0, 30, typeof(StartAnimationBehaviour), typeof(SoundBehavior));
+				O("StartScreen/PlayButton", 0, 0, typeof(Animation), typeof(BoxCollider));
+				O("UIButtons", 0, 0);
+				O("CrossPromotion", 0, 0, typeof(CrossPromotionScript));
+				O("PromotionScreen", 0, 0, typeof(screenPromotionScript));
+				O("DirtyPlates", 0, 0, typeof(DirtyPlatesGameBehaviour));
+				GameObject sparks = O("DirtyPlates/Sparks", 0, 0, typeof(Animation));
+				for (int i = 0; i < 6; i++)
+				{
+					O($"DirtyPlates/Place{i}", i % 2 * 4 - 2, i / 2 * 10 + 1);
+					DirtyPlateBehaviour plate = C<DirtyPlateBehaviour>($"DirtyPlates/Place{i}/Plate", 0, 0, typeof(PackedSprite));
+					(plate.plateId, plate.sparks) = (i, sparks);
+					plate.gameObject.SetActive(false);
+				}
+				MainBehaviour main = C<MainBehaviour>("Restaurant", 0, 0);
+				for (int floor = 0; floor < 3; floor++)
+				{
+					O($"Restaurant/Floor{floor}", 0, floor * 10, typeof(TableBehaviour));
+					for (int i = floor * 2; i < floor * 2 + 2; i++)
+					{
+						ChairBehaviour chair = C<ChairBehaviour>($"Restaurant/Floor{floor}/Chair{i}", i % 2 * 4 - 2, 0);
+						(chair.chairId, chair.floor) = (i, floor);
+					}
+				}
+				O("Restaurant/Floor0/DishBin", -5, 0, typeof(DishBinBehaviour), typeof(PackedSprite), typeof(BoxCollider));
+				O("Restaurant/Floor0/DishBin/Glow", 0, 0);
+				for (int i = 0; i < 2; i++) C<SitBehaviour>
+($"Restaurant/Sit{i}", 6 + 2 * i, 0).sitId = i;
+				O("Restaurant/Car", 10, 0, typeof(CarSetBehaviour), typeof(Animation));
+				O("Restaurant/Car/Body", 0, 0, typeof(Animation));
+				O("Restaurant/Car/PassengerMarker", 0, 1);
+				O("Restaurant/Panda", -8, 0, typeof(PandaBehaviour), typeof(Animation));
+				O("Prefabs", 0, 0).SetActive(false);
+				GameObject cloud = O("Prefabs/ThinkingCloud", 0, 0, typeof(ThinkingCloudBehaviour));
+				O("Prefabs/ThinkingCloud/Icon", 0, 0, typeof(PackedSprite));
+				main.allAnimals = Enum.GetNames<MiniGameAnimalType>().Select(name => C<RestaurantClientBehaviour>("Prefabs/" + name, 0, 0, typeof(Animation), typeof(BoxCollider))).Select(client => (client.thinkingCloud = cloud, client.gameObject).gameObject).ToList();
+				break;
 			case "ForParents":
 				O("ForParents", 0, 0, typeof(AllBackButtonBehaviour));
 				O("ForParents/ReturnButton", -5, 3, typeof(ReturnToMainBehaviour));
@@ -81,9 +119,12 @@ static class Scenes
 		return g;
 	}
 
-	public static void Show(Transform shown)
+	static T C<T>(string path, float x, float y, params Type[] more) where T : Component => O(path, x, y, more.Prepend(typeof(T)).ToArray()).GetComponent<T>();
+
+	public static void Show(
+Transform shown)
 	{
-		foreach (Transform t in shown.GetComponentsInChildren<Transform>())
+		foreach (Transform t in shown.GetComponentsInChildren<Transform>(true))
 			Console.WriteLine(string.Join(" ", new[] { Path(t), t.position.ToString(), t.gameObject.activeInHierarchy ? "" : "inactive" }
 				.Concat(t.gameObject.GetComponents<Component>().Select(c => c switch
 				{

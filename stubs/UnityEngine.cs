@@ -80,7 +80,8 @@ namespace UnityEngine
 		public AudioSource audio => GetComponent<AudioSource>();
 		public Renderer renderer => GetComponent<Renderer>();
 		public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
-		public T[] GetComponentsInChildren<T>() where T : class => transform.descendants.Select(d => d.GetComponent<T>()).Where(c => c != null).ToArray();
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class => transform.descendants.Where(d => includeInactive || d.gameObject.activeInHierarchy).Select(d => d.GetComponent<T>()).Where(c => c != null).ToArray();
+
 		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
 	}
 
@@ -132,7 +133,7 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public void PlayOneShot(AudioClip clip) => PlayClipAtPoint(clip, transform.position);
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => Console.WriteLine("sound " + clip.name);
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => Console.WriteLine("sound " + clip);
 	}
 
 	public enum KeyCode { Escape }
@@ -170,6 +171,13 @@ namespace UnityEngine
 	public static class Time { public static float deltaTime = 1 / 30f, time; }
 
 	public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
+
+	public static class Mathf
+	{
+		public static float Abs(float value) => Math.Abs(value);
+		public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
+		public static int RoundToInt(float value) => (int)Math.Round(value);
+	}
 
 	public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
 
@@ -209,10 +217,19 @@ namespace UnityEngine
 		internal static List<Call> invokes = new List<Call>();
 		internal static bool building;
 
+		// Every behaviour of these trees gets OnDestroy while all of them are still there, then they go.
+		static void Destroy(IEnumerable<GameObject> roots)
+		{
+			List<GameObject> gone = roots.SelectMany(g => g.transform.descendants).Select(t => t.gameObject).ToList();
+			foreach (MonoBehaviour b in gone.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList()) Send(b, "OnDestroy");
+			objects.RemoveAll(gone.Contains);
+			invokes.RemoveAll(i => gone.Contains(i.target.gameObject));
+		}
+
 		public static void Load(string level)
 		{
 			Application.levelToLoad = null;
-			foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keep).ToList()) Destroy(g);
+			Destroy(objects.Where(g => g.transform.parent == null && !g.keep).ToList());
 			Application.loadedLevelName = level;
 			Console.WriteLine("level " + level);
 			building = true;
@@ -224,7 +241,8 @@ namespace UnityEngine
 		public static void Quit()
 		{
 			foreach (MonoBehaviour b in objects.ToList().SelectMany(g => g.components).OfType<MonoBehaviour>()) Send(b, "OnApplicationQuit");
-			foreach (GameObject g in objects.Where(g => g.transform.parent == null).ToList()) Destroy(g);
+			Destroy(objects.Where(g => g.transform.parent == null).ToList());
+
 		}
 
 		public static void Frame()
@@ -290,15 +308,7 @@ namespace UnityEngine
 
 		internal static void Destroy(Object o)
 		{
-			if (o is GameObject g)
-			{
-				foreach (Transform t in g.transform.descendants.Reverse().ToList())
-				{
-					foreach (Component c in t.gameObject.components.ToList()) if (c is MonoBehaviour) Send(c, "OnDestroy");
-					objects.Remove(t.gameObject);
-					invokes.RemoveAll(i => i.target.gameObject == t.gameObject);
-				}
-			}
+			if (o is GameObject g) Destroy(new[] { g });
 			else if (o is Component c)
 			{
 				c.gameObject.components.Remove(c);

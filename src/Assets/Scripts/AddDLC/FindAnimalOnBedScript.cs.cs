@@ -6,6 +6,10 @@ public class FindAnimalOnBedScript
 {
 	public static void showSatisfiedOnWard(int wardId)
 	{
+		List<RestaurantClientBehaviour> animals = new List<RestaurantClientBehaviour>();
+		addAnimalByWard(wardId, ref animals);
+		foreach(RestaurantClientBehaviour animal in animals)
+			animal.showSatisfiedMood();
 	}
 
 	/// <summary>
@@ -15,6 +19,9 @@ public class FindAnimalOnBedScript
 	/// <param name="ret">Ret.</param>
 	static void addAnimalByWard(int ward, ref List<RestaurantClientBehaviour> ret)
 	{
-
+		foreach(ChairBehaviour chair in Object.FindObjectsOfType(typeof(ChairBehaviour)))
+			foreach(RestaurantClientBehaviour animal in chair.GetComponentsInChildren<RestaurantClientBehaviour>())
+				if(chair.floor == ward && animal.satisfiedSoundCount > 0)
+					ret.Add(animal);
 	}
 }

@@ -33,10 +33,11 @@ public class RestaurantClientBehaviour : MonoBehaviour
 	public AudioClip happySound;
 	public AudioClip hungrySound;
 
-	// Use this for initialization
-	void Start ()
+	void Awake ()
 	{
+		attachThinkingCloud();
 	}
+
 	
 	// Update is called once per frame
 	void Update ()
@@ -45,29 +46,41 @@ public class RestaurantClientBehaviour : MonoBehaviour
 	
 	void attachThinkingCloud()
 	{
+		thinkingCloud = (GameObject)Instantiate(thinkingCloud);
+		thinkingCloud.transform.parent = transform;
+		thinkingCloud.GetComponent<ThinkingCloudBehaviour>().hideCloud();
 	}
 	
 	public void showSatisfiedMood()
 	{
+		satisfiedSoundCount++;
+		showHappyFace();
+		playHappySound();
+		Invoke("revertToNormal", 1f);
 	}
 	
 	void revertToNormal()
 	{
+		animation.Play("normal");
 	}
 	
 	public void setCollider(bool colliderEnabled)
 	{
+		collider.enabled = colliderEnabled;
 	}
 
 	public void playHappySound()
     {
+		AudioSource.PlayClipAtPoint(happySound, transform.position);
 	}
 	
 	void showHappyFace()
 	{
+		animation.Play("happy");
 	}
 	
 	public void playHungrySound()
     {
+		AudioSource.PlayClipAtPoint(hungrySound, transform.position);
 	}
 }

@@ -24,5 +24,6 @@ public class AnimalSoundsBehaviour : MonoBehaviour
 
 	public void playSound(MiniGameAnimalType animal, AnimalSound type)
 	{
+		audio.PlayOneShot((AudioClip)Resources.Load("Sounds/" + animal + "_" + type));
 	}
 }

@@ -24,11 +24,12 @@ public class DataStore {
 		_animalType = value;
 	} }
 	public int lastPatientId
-	{ set {
+	{ get { return _lastPatientId; } set {
 		_lastPatientId = value;
 	} }
 	public int lastPatientChairId
-	{ set {
+	{ get { return _lastPatientChairId; } set {
+
 		_lastPatientChairId = value;
 	} }
 
@@ -60,5 +61,10 @@ public class DataStore {
 	}
 	public void storeData( RestaurantClientBehaviour restaurantClient)
 	{
+		lastPatientId = restaurantClient.clientId;
+		lastPatientChairId = restaurantClient.chairId;
+		GameType = restaurantClient.gameType;
+		AnimalType = restaurantClient.animalType;
+		lastGameIndex = (int)restaurantClient.gameType;
 	}
 }

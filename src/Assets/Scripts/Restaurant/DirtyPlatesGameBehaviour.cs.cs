@@ -9,6 +9,8 @@ public class DirtyPlatesGameBehaviour : MonoBehaviour
 	// Use this for initialization
 	void Start ()
     {
+		plates = new List<DirtyPlateBehaviour>(GetComponentsInChildren<DirtyPlateBehaviour>(true));
+		dishBins = new List<DishBinBehaviour>((DishBinBehaviour[])FindObjectsOfType(typeof(DishBinBehaviour)));
 	}
 	
 	// Update is called once per frame
@@ -18,7 +20,7 @@ public class DirtyPlatesGameBehaviour : MonoBehaviour
 	
 	public void setPlateDirty(int plateId)
 	{
-
+		plates.Find(plate => plate.plateId == plateId).setDirty(true);
 	}
 	
 	static System.Predicate<DirtyPlateBehaviour> pred = delegate(DirtyPlateBehaviour plate) {

@@ -8,6 +8,9 @@ public class DishBinBehaviour : MonoBehaviour
 	// Use this for initialization
 	void Start ()
     {
+		dishBinSprite = GetComponent<PackedSprite>();
+		glow = transform.FindChild("Glow");
+		setGlowVisible(false);
 	}
 	
 	// Update is called once per frame
@@ -17,13 +20,19 @@ public class DishBinBehaviour : MonoBehaviour
 	
 	public void increasePlateAmount()
     {
+		dishBinSprite.PlayAnim("plateAmountUp");
+		showGlow();
 	}
 
 	void showGlow()
 	{
+		setGlowVisible(!glow.gameObject.activeInHierarchy);
+		if(glow.gameObject.activeInHierarchy)
+			Invoke("showGlow", 0.5f);
 	}
 
 	void setGlowVisible(bool visible)
 	{
+		glow.gameObject.SetActive(visible);
 	}
 }

@@ -1,0 +1,57 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+public class RestaurantTests
+{
+	public const string GuestInAChair = "frames 70;touch StartScreen/PlayButton;frames 130;touch Restaurant/Car;release Restaurant/Car;frames 40;show Restaurant";
+	public const string GuestPath = @"Restaurant/Floor\d/Chair\d/\w+\(Clone\)(?= )";
+
+	[Fact]
+	public void TheDoorBringsAGuestByCarThatSitsInAChairThinkingOfItsGame()
+	{
+		string output = Host.Run(GuestInAChair + ";show Camera");
+		Assert.Contains("animation Body carIdle\nsound carOpen\nanimation Car carDriveOut", output);
+		Assert.Contains("animation Icon miniGame01Pizza\nsound hungrySound", output);
+		Assert.Matches(GuestPath + @" \(-?2, \d+, 0\)\n.*ThinkingCloud\(Clone\) ", output);
+		Assert.Contains("Camera (0, 0, 0)", output);
+	}
+
+	[Fact]
+	public void TheCarBeforeItIsReadyAndAnEmptyChairStartNothing()
+	{
+		string output = Host.Run("frames 70;touch StartScreen/PlayButton;frames 70;touch Restaurant/Car;release Restaurant/Car;release Restaurant/Floor0/Chair1;frames 70");
+		Assert.DoesNotContain("carDriveAway", output);
+		Assert.Single(Regex.Matches(output, "level Loading"));
+	}
+
+	[Fact]
+	public void TheGuestsAnimalsRepeatOnlyAfterAllCame()
+	{
+		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+		GameObject prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		MainBehaviour main = new GameObject("Restaurant").AddComponent<MainBehaviour>();
+		main.allAnimals = new System.Collections.Generic.List<GameObject>();
+		GameObject cloud = new GameObject("ThinkingCloud");
+		cloud.AddComponent<ThinkingCloudBehaviour>();
+		foreach (string animal in System.Enum.GetNames<MiniGameAnimalType>())
+		{
+			GameObject prefab = new GameObject(animal);
+			prefab.transform.parent = prefabs.transform;
+			prefab.AddComponent<RestaurantClientBehaviour>().thinkingCloud = cloud;
+			main.allAnimals.Add(prefab);
+			new GameObject("Sit").AddComponent<SitBehaviour>();
+		}
+		GameObject car = new GameObject("Car");
+		car.AddComponent<Animation>();
+		car.AddComponent<CarSetBehaviour>();
+		new GameObject("Body").transform.parent = car.transform;
+		new GameObject("PassengerMarker").transform.parent = car.transform;
+		Engine.Frame();
+		for (int i = 0; i < 4; i++) main.tryToAddNewAnimal();
+		Assert.Equal(4, car.transform.GetComponentsInChildren<RestaurantClientBehaviour>(true).Select(c => c.animalType).Distinct().Count());
+	}
+}
