@@ -1,6 +1,5 @@
-// The host example: it does the engine's part for the game's scripts. It builds each scene from plain GameObjects
-// with the project's components (scenes are engine data, not project code), runs frames and passes on the commands
-// typed on standard input, one a line, as ../shared/DESIGN.md lists them.
+// The host example does the engine's part: it builds each scene from plain GameObjects with the project's components,
+// runs frames and passes on the commands typed on standard input (../shared/DESIGN.md).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -125,18 +124,15 @@ static class Scenes
 Transform shown)
 	{
 		foreach (Transform t in shown.GetComponentsInChildren<Transform>(true))
-			Console.WriteLine(string.Join(" ", new[] { Path(t), t.position.ToString(), t.gameObject.activeInHierarchy ? "" : "inactive" }
+			Console.WriteLine(string.Join(" ", new[] { t.path, t.position.ToString(), t.gameObject.activeInHierarchy ? "" : "inactive" }
 				.Concat(t.gameObject.GetComponents<Component>().Select(c => c switch
 				{
 					SpriteBase s => s.hidden ? "hidden" : "shown",
 					tk2dSprite s => "sprite:" + s.spriteName,
 					tk2dTextMesh m => "text:" + m.text,
 					TextMesh m => "text:" + m.text,
-					Renderer r => r.enabled ? "" : "renderer-off",
 					Collider k => k.enabled ? "" : "collider-off",
 					_ => ""
 				})).Where(s => s != "")));
 	}
-
-	static string Path(Transform t) => t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
 }

@@ -1,8 +1,6 @@
-// Stand-in for the Unity engine (UnityEngine): only the members this project calls, as ../shared/DESIGN.md says.
-// Engine is the host's side of it: it runs the frames and builds each scene through buildScene.
+// Stand-in for the Unity engine: only what the scripts call (../shared/DESIGN.md). Engine runs the frames for the host.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -15,7 +13,7 @@ namespace UnityEngine
 		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 up => new Vector3(0, 1, 0);
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		public static Vector3 operator -(Vector3 a, Vector3 b) => a + -1 * b;
 		public static Vector3 operator *(float f, Vector3 a) => new Vector3(f * a.x, f * a.y, f * a.z);
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + Math.Clamp(t, 0, 1) * (b - a);
 		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
@@ -24,7 +22,7 @@ namespace UnityEngine
 	public struct Bounds
 	{
 		public Vector3 center, size;
-		public bool Contains(Vector3 p) => Math.Abs(p.x - center.x) <= size.x / 2 && Math.Abs(p.y - center.y) <= size.y / 2 && Math.Abs(p.z - center.z) <= size.z / 2;
+		public bool Contains(Vector3 p) => Math.Abs(p.x - center.x) * 2 <= size.x && Math.Abs(p.y - center.y) * 2 <= size.y && Math.Abs(p.z - center.z) * 2 <= size.z;
 	}
 
 	public class Object
@@ -34,7 +32,7 @@ namespace UnityEngine
 		public static Object Instantiate(Object original) => Engine.Copy(original);
 		public static void Destroy(Object o) => Engine.Destroy(o);
 		public static void DestroyImmediate(Object o) => Engine.Destroy(o);
-		public static void DontDestroyOnLoad(Object o) => ((o as Component)?.gameObject ?? (GameObject)o).keep = true;
+		public static void DontDestroyOnLoad(Object o) => ((GameObject)o).keep = true;
 		public static Object FindObjectOfType(Type t) => FindObjectsOfType(t).FirstOrDefault();
 		public static Object[] FindObjectsOfType(Type t)
 		{
@@ -51,22 +49,21 @@ namespace UnityEngine
 		internal bool activeSelf = true, keep;
 		public GameObject(string name) { this.name = name; Engine.objects.Add(this); AddComponent<Transform>(); }
 		public Transform transform => (Transform)components[0];
-		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+		public bool activeInHierarchy => activeSelf && transform.parent?.gameObject.activeInHierarchy != false;
 		public void SetActive(bool value) => activeSelf = value;
 		public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
 		public T[] GetComponents<T>() where T : class => components.OfType<T>().ToArray();
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type t)
 		{
-			foreach (RequireComponent r in t.GetCustomAttributes(typeof(RequireComponent), true))
-				if (!components.Any(r.type.IsInstanceOfType)) AddComponent(r.type);
+			foreach (RequireComponent r in t.GetCustomAttributes(typeof(RequireComponent), true)) AddComponent(r.type);
 			Component c = (Component)Activator.CreateInstance(t);
 			c.gameObject = this;
 			components.Add(c);
 			if (!Engine.building) Engine.Awake(c);
 			return c;
 		}
-		public static GameObject Find(string path) => Engine.objects.FirstOrDefault(g => g.activeInHierarchy && (g.name == path || ("/" + g.transform.path).EndsWith("/" + path)));
+		public static GameObject Find(string path) => Engine.objects.FirstOrDefault(g => g.activeInHierarchy && ("/" + g.transform.path).EndsWith("/" + path));
 		public void SendMessage(string method, object value = null) { foreach (Component c in components.ToList()) Engine.Send(c, method, value); }
 	}
 
@@ -78,10 +75,9 @@ namespace UnityEngine
 		public Collider collider => GetComponent<Collider>();
 		public Animation animation => GetComponent<Animation>();
 		public AudioSource audio => GetComponent<AudioSource>();
-		public Renderer renderer => GetComponent<Renderer>();
 		public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
-		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class => transform.descendants.Where(d => includeInactive || d.gameObject.activeInHierarchy).Select(d => d.GetComponent<T>()).Where(c => c != null).ToArray();
-
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
+			=> transform.descendants.Where(d => includeInactive || d.gameObject.activeInHierarchy).SelectMany(d => d.gameObject.GetComponents<T>()).ToArray();
 		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
 	}
 
@@ -90,9 +86,9 @@ namespace UnityEngine
 		internal Transform parentTransform;
 		public Vector3 localPosition;
 		public Transform parent { get => parentTransform; set { Vector3 p = position; parentTransform = value; position = p; } }
-		public Vector3 position { get => parent == null ? localPosition : parent.position + localPosition; set => localPosition = parent == null ? value : value - parent.position; }
-		internal string path => parent == null ? name : parent.path + "/" + name;
-		internal IEnumerable<Transform> descendants => new[] { this }.Concat(children.SelectMany(c => c.descendants));
+		public Vector3 position { get => localPosition + (parent?.position ?? Vector3.zero); set => localPosition = value - (parent?.position ?? Vector3.zero); }
+		public string path => parent == null ? name : parent.path + "/" + name;
+		internal IEnumerable<Transform> descendants => children.SelectMany(c => c.descendants).Prepend(this);
 		internal IEnumerable<Transform> children => Engine.objects.Select(g => g.transform).Where(t => t.parent == this);
 		public Transform FindChild(string path) => path.Split('/').Aggregate(this, (t, n) => t?.children.FirstOrDefault(c => c.name == n));
 	}
@@ -107,23 +103,22 @@ namespace UnityEngine
 		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.target == this);
 	}
 
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute { public Type type; public RequireComponent(Type type) { this.type = type; } }
 
 	public class Camera : Behaviour { }
 	public class Collider : Component { public bool enabled = true; }
 	public class BoxCollider : Collider
 	{
-		public Vector3 center, size = new Vector3(1, 1, 1);
-		public Bounds bounds => new Bounds { center = transform.position + center, size = size };
+		public Vector3 size = new Vector3(1, 1, 1);
+		public Bounds bounds => new Bounds { center = transform.position, size = size };
 	}
-	public class Renderer : Component { public bool enabled = true; }
 	public class TextMesh : Component { public string text; }
 	public class AudioClip : Object { }
 	public class Texture2D : Object { }
-	public class ParticleEmitter : Component { public void Emit() => Console.WriteLine("particles " + name); }
+	public class ParticleEmitter : Component { }
+	public class WWW { }
 
-	public enum QueueMode { CompleteOthers, PlayNow }
+	public enum QueueMode { CompleteOthers }
 	public class Animation : Behaviour
 	{
 		public void Play(string animation = "default") => Console.WriteLine($"animation {name} {animation}");
@@ -137,8 +132,8 @@ namespace UnityEngine
 	}
 
 	public enum KeyCode { Escape }
-	public enum ScreenOrientation { Portrait, LandscapeLeft }
-	public enum SystemLanguage { English, Korean, Chinese, Japanese, German, French, Spanish }
+	public enum ScreenOrientation { LandscapeLeft }
+	public enum SystemLanguage { English }
 
 	public static class Input
 	{
@@ -156,21 +151,20 @@ namespace UnityEngine
 		public static TouchScreenKeyboard current;
 		public string text;
 		public bool done;
-		public static TouchScreenKeyboard Open(string text) { Console.WriteLine("keyboard " + text); return current = new TouchScreenKeyboard { text = text ?? "" }; }
+		public static TouchScreenKeyboard Open(string text) { Console.WriteLine("keyboard " + text); return current = new TouchScreenKeyboard { text = text }; }
 	}
 
 	public static class Application
 	{
 		internal static string levelToLoad;
-		public static string loadedLevelName, persistentDataPath = ".";
-		public static SystemLanguage systemLanguage;
+		public static string loadedLevelName, persistentDataPath;
 		public static void LoadLevel(string name) => levelToLoad = name;
 		public static void OpenURL(string url) => Console.WriteLine("url " + url);
 	}
 
 	public static class Time { public static float deltaTime = 1 / 30f, time; }
-
 	public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
+	public static class Resources { public static AudioClip Load(string path) => new AudioClip { name = path }; }
 
 	public static class Mathf
 	{
@@ -179,34 +173,11 @@ namespace UnityEngine
 		public static int RoundToInt(float value) => (int)Math.Round(value);
 	}
 
-	public static class Debug { public static void Log(object message) => Console.WriteLine(message); }
-
-	public static class Resources { public static AudioClip Load(string path) => new AudioClip { name = path }; }
-
 	public static class PlayerPrefs
 	{
-		static string File(string key) => Path.Combine(Application.persistentDataPath, key + ".pref");
-		public static string GetString(string key) => System.IO.File.Exists(File(key)) ? System.IO.File.ReadAllText(File(key)) : "";
-		public static void SetString(string key, string value) => System.IO.File.WriteAllText(File(key), value);
-		public static int GetInt(string key, int value) => int.TryParse(GetString(key), out int i) ? i : value;
-		public static void SetInt(string key, int value) => SetString(key, value.ToString());
-	}
-
-	public class WWW
-	{
-		public string error, text;
-		public Texture2D texture;
-		public bool isDone = true;
-		public WWW(string url)
-		{
-			try
-			{
-				byte[] bytes = url.StartsWith("http") ? new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds(5) }.GetByteArrayAsync(url).Result : File.ReadAllBytes(url);
-				text = System.Text.Encoding.UTF8.GetString(bytes);
-				texture = new Texture2D { name = url };
-			}
-			catch (Exception e) { error = e.GetBaseException().Message; }
-		}
+		static Dictionary<string, int> ints = new Dictionary<string, int>();
+		public static int GetInt(string key, int value) => ints.GetValueOrDefault(key, value);
+		public static void SetInt(string key, int value) => ints[key] = value;
 	}
 
 	public static class Engine
@@ -217,21 +188,11 @@ namespace UnityEngine
 		internal static List<Call> invokes = new List<Call>();
 		internal static bool building;
 
-		// Every behaviour of these trees gets OnDestroy while all of them are still there, then they go.
-		static void Destroy(IEnumerable<GameObject> roots)
-		{
-			List<GameObject> gone = roots.SelectMany(g => g.transform.descendants).Select(t => t.gameObject).ToList();
-			foreach (MonoBehaviour b in gone.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList()) Send(b, "OnDestroy");
-			objects.RemoveAll(gone.Contains);
-			invokes.RemoveAll(i => gone.Contains(i.target.gameObject));
-		}
-
 		public static void Load(string level)
 		{
 			Application.levelToLoad = null;
 			Destroy(objects.Where(g => g.transform.parent == null && !g.keep).ToList());
-			Application.loadedLevelName = level;
-			Console.WriteLine("level " + level);
+			Console.WriteLine("level " + (Application.loadedLevelName = level));
 			building = true;
 			buildScene(level);
 			building = false;
@@ -240,21 +201,20 @@ namespace UnityEngine
 
 		public static void Quit()
 		{
-			foreach (MonoBehaviour b in objects.ToList().SelectMany(g => g.components).OfType<MonoBehaviour>()) Send(b, "OnApplicationQuit");
-			Destroy(objects.Where(g => g.transform.parent == null).ToList());
-
+			foreach (MonoBehaviour b in Behaviours()) Send(b, "OnApplicationQuit");
+			Destroy(objects.ToList());
 		}
 
 		public static void Frame()
 		{
-			List<MonoBehaviour> all = objects.ToList().SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
-			foreach (MonoBehaviour b in all.Where(Active))
-			{
-				Awake(b);
-				if (!b.started) { b.started = true; Send(b, "Start"); }
-			}
-			foreach (MonoBehaviour b in all.Where(Active)) Send(b, "Update");
-			foreach (MonoBehaviour b in all.Where(Active)) Send(b, "LateUpdate");
+			List<MonoBehaviour> all = Behaviours();
+			foreach (string method in new[] { "Start", "Update", "LateUpdate" })
+				foreach (MonoBehaviour b in all.Where(b => b.enabled && b.gameObject.components.Contains(b) && objects.Contains(b.gameObject) && b.gameObject.activeInHierarchy))
+				{
+					Awake(b);
+					if (method != "Start") Send(b, method);
+					else if (!b.started) { b.started = true; Send(b, method); }
+				}
 			Time.time += Time.deltaTime;
 			foreach (Call call in invokes.Where(i => i.time <= Time.time + 0.001f).ToList())
 			{
@@ -265,24 +225,21 @@ namespace UnityEngine
 			if (Application.levelToLoad != null) Load(Application.levelToLoad);
 		}
 
-		static bool Active(MonoBehaviour b) => b.enabled && b.gameObject.components.Contains(b) && objects.Contains(b.gameObject) && b.gameObject.activeInHierarchy;
+		static List<MonoBehaviour> Behaviours() => objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
 
 		internal static void Awake(Component c)
 		{
 			if (c is MonoBehaviour b && !b.awoken && b.gameObject.activeInHierarchy) { b.awoken = true; Send(b, "Awake"); }
 		}
 
+		// Calls the method by its name, with the value where it takes one, as Unity's SendMessage does.
 		internal static void Send(Component c, string method, object value = null)
 		{
-			for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
-			{
-				MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.Where(x => x.Name == method && x.GetParameters().Length <= 1).OrderBy(x => x.GetParameters().Length == (value == null ? 0 : 1) ? 0 : 1).FirstOrDefault();
-				if (m == null) continue;
-				try { m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value }); }
-				catch (TargetInvocationException e) { Console.WriteLine("error " + e.InnerException); }
-				return;
-			}
+			MethodInfo m = c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+				.FirstOrDefault(x => x.Name == method && x.GetParameters().Length <= 1);
+
+			try { m?.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value }); }
+			catch (TargetInvocationException e) { Console.WriteLine("error " + e.InnerException); }
 		}
 
 		internal static Object Copy(Object original)
@@ -290,16 +247,16 @@ namespace UnityEngine
 			GameObject source = (original as Component)?.gameObject ?? (GameObject)original;
 			building = true;
 			GameObject copy = CopyTree(source, null);
-			copy.name = source.name + "(Clone)";
+			copy.name += "(Clone)";
 			building = false;
-			foreach (Component c in copy.transform.descendants.SelectMany(t => t.gameObject.components)) Awake(c);
+			foreach (Component c in copy.transform.GetComponentsInChildren<Component>()) Awake(c);
 			return original is Component ? copy.components[source.components.IndexOf((Component)original)] : copy;
 		}
 
 		static GameObject CopyTree(GameObject source, Transform parent)
 		{
 			GameObject copy = new GameObject(source.name) { activeSelf = source.activeSelf };
-			copy.components = source.components.Select(c => (Component)c.GetType().GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null)).ToList();
+			copy.components = source.components.Select(c => (Component)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null)).ToList();
 			foreach (Component c in copy.components) { c.gameObject = copy; if (c is MonoBehaviour b) b.awoken = b.started = false; }
 			copy.transform.parentTransform = parent;
 			foreach (Transform child in source.transform.children.ToList()) CopyTree(child.gameObject, copy.transform);
@@ -308,12 +265,18 @@ namespace UnityEngine
 
 		internal static void Destroy(Object o)
 		{
-			if (o is GameObject g) Destroy(new[] { g });
-			else if (o is Component c)
-			{
-				c.gameObject.components.Remove(c);
-				if (c is MonoBehaviour b) { invokes.RemoveAll(i => i.target == b); Send(c, "OnDestroy"); }
-			}
+			if (o is GameObject g) Destroy(new List<GameObject> { g });
+			Component c = o as Component;
+			if (c?.gameObject.components.Remove(c) == true && c is MonoBehaviour b) { invokes.RemoveAll(i => i.target == b); Send(c, "OnDestroy"); }
+		}
+
+		// Every behaviour of these trees gets OnDestroy while all of them are still there, then they go.
+		static void Destroy(List<GameObject> roots)
+		{
+			List<GameObject> gone = roots.SelectMany(g => g.transform.descendants).Select(t => t.gameObject).Distinct().ToList();
+			foreach (MonoBehaviour b in gone.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList()) Send(b, "OnDestroy");
+			objects.RemoveAll(gone.Contains);
+			invokes.RemoveAll(i => gone.Contains(i.target.gameObject));
 		}
 	}
 }

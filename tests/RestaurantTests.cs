@@ -6,7 +6,7 @@ using Xunit;
 
 public class RestaurantTests
 {
-	public const string GuestInAChair = "frames 70;touch StartScreen/PlayButton;frames 130;touch Restaurant/Car;release Restaurant/Car;frames 40;show Restaurant";
+	public const string GuestInAChair = "frames 70;touch StartScreen/PlayButton;release StartScreen/PlayButton;frames 130;touch Restaurant/Car;release Restaurant/Car;frames 40;show Restaurant";
 	public const string GuestPath = @"Restaurant/Floor\d/Chair\d/\w+\(Clone\)(?= )";
 
 	[Fact]
@@ -22,7 +22,7 @@ public class RestaurantTests
 	[Fact]
 	public void TheCarBeforeItIsReadyAndAnEmptyChairStartNothing()
 	{
-		string output = Host.Run("frames 70;touch StartScreen/PlayButton;frames 70;touch Restaurant/Car;release Restaurant/Car;release Restaurant/Floor0/Chair1;frames 70");
+		string output = Host.Run("frames 70;touch StartScreen/PlayButton;release StartScreen/PlayButton;frames 70;touch Restaurant/Car;release Restaurant/Car;release Restaurant/Floor0/Chair1;frames 70");
 		Assert.DoesNotContain("carDriveAway", output);
 		Assert.Single(Regex.Matches(output, "level Loading"));
 	}
