@@ -89,6 +89,12 @@ static class Scenes
 				O("Restaurant/Car/Body", 0, 0, typeof(Animation));
 				O("Restaurant/Car/PassengerMarker", 0, 1);
 				O("Restaurant/Panda", -8, 0, typeof(PandaBehaviour), typeof(Animation));
+				foreach (string part in new[] { "HandDown", "HandUp", "Head", "Head/Mouth", "Head/Eyes" }) O("Restaurant/Panda/" + part, 0, 0, typeof(PackedSprite));
+				O("Restaurant/Floor0/Candles", 4, 2, typeof(CandlesBehaviour));
+				for (int i = 0; i < 2; i++) C<PackedSprite>("Restaurant/Floor0/Candles/Light" + i, i, 0).hidden = true;
+				O("Restaurant/Floor1/Lantern", 4, 2, typeof(LanternBehaviour));
+				O("Restaurant/Floor1/Lantern/Light", 0, 0).SetActive(false);
+
 				O("Prefabs", 0, 0).SetActive(false);
 				GameObject cloud = O("Prefabs/ThinkingCloud", 0, 0, typeof(ThinkingCloudBehaviour));
 				O("Prefabs/ThinkingCloud/Icon", 0, 0, typeof(PackedSprite));

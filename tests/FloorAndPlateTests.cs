@@ -15,26 +15,21 @@ public class FloorAndPlateTests
 		Assert.Contains("Camera " + camera, Host.Run(commands + ";frames 20;show Camera"));
 	}
 
-	static string RunWithPlateZeroDirty(string commands, string folder)
-	{
-		Directory.CreateDirectory(folder + "/save");
-		File.WriteAllText(folder + "/save/GameData.xml", "<GameData><onSit/><inChair/><lastFloorIndex>0</lastFloorIndex><dirtyPlates><plate>0</plate></dirtyPlates><Stickers/></GameData>");
-		return Host.Run("level Main;frames 2;touch DirtyPlates/Place0/Plate;frames 2;" + commands, folder);
-	}
+	static string RunWithPlateZeroDirty(string commands, string folder) => Host.Run("level Main;frames 2;touch DirtyPlates/Place0/Plate;frames 2;" + commands, folder, Host.DogInChairTwo);
 
 	[Fact]
 	public void ADirtyPlateDroppedOnTheDishBinIsCleaned()
 	{
 		string folder = Directory.CreateTempSubdirectory().FullName;
 		string output = RunWithPlateZeroDirty("release Restaurant/Floor0/DishBin;show Restaurant/Floor0/DishBin/Glow;show DirtyPlates/Place0/Plate", folder);
-		Assert.Contains("sound cleaningPlateSound\nanimation Sparks sparks\nanimation DishBin plateAmountUp\nRestaurant/Floor0/DishBin/Glow (-5, 0, 0)\nno object", output);
+		Assert.Contains("sound cleaningPlateSound\nanimation Sparks sparks\nanimation DishBin plateAmountUp\nanimation dog(Clone) happy\nsound happySound\nRestaurant/Floor0/DishBin/Glow (-5, 0, 0)\nno object", output);
 		Assert.Contains("<dirtyPlates />", File.ReadAllText(folder + "/save/GameData.xml"));
 	}
 
 	[Fact]
 	public void ADirtyPlateDroppedElsewhereGoesBack()
 	{
-		string output = RunWithPlateZeroDirty("release Restaurant 0 5;frames 2;show DirtyPlates/Place0/Plate", Directory.CreateTempSubdirectory().FullName);
+		string output = RunWithPlateZeroDirty("release Restaurant 0 5;frames 2;show DirtyPlates/Place0/Plate", null);
 		Assert.DoesNotContain("cleaningPlateSound", output);
 		Assert.Contains("DirtyPlates/Place0/Plate (-2, 1, 0) shown", output);
 	}

@@ -10,6 +10,7 @@ public class CandlesBehaviour : MonoBehaviour
 	// Use this for initialization
 	void Start ()
     {
+		lightSprites = new List<PackedSprite>(GetComponentsInChildren<PackedSprite>());
 	}
 	
 	// Update is called once per frame
@@ -18,13 +19,24 @@ public class CandlesBehaviour : MonoBehaviour
 	
 	void OnTouchRelease(UnityInputDetectorTouch touch)
 	{
+		turnLightOnOff();
 	}
 	
 	void turnLightOnOff()
     {
+		lightOn = !lightOn;
+		foreach(PackedSprite lightSprite in lightSprites)
+			if(lightOn) lightSprite.Show(); else lightSprite.Hide();
+		if(lightOn)
+		{
+			AudioSource.PlayClipAtPoint(candleOnClip, transform.position);
+			doAnimalReaction();
+		}
 	}
 	
 	void doAnimalReaction() 
 	{
+		foreach(RestaurantClientBehaviour restaurantClient in FindObjectsOfType(typeof(RestaurantClientBehaviour)))
+			restaurantClient.showSatisfiedMood();
     }
 }

@@ -16,12 +16,22 @@ public class LanternBehaviour : MonoBehaviour
 	
 	void OnTouchRelease(UnityInputDetectorTouch touch)
     {
+		setLight(!lightIsOn);
 	}
 	
 	void doAnimalReaction()
 	{
+		foreach(RestaurantClientBehaviour restaurantClient in FindObjectsOfType(typeof(RestaurantClientBehaviour)))
+			restaurantClient.showSatisfiedMood();
 	}
 
 	void setLight(bool lightOn){
+		lightIsOn = lightOn;
+		transform.FindChild("Light").gameObject.SetActive(lightOn);
+		if(lightOn)
+		{
+			AudioSource.PlayClipAtPoint(lanternOnClip, transform.position);
+			doAnimalReaction();
+		}
 	}
 }
