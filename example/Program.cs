@@ -101,8 +101,16 @@ static class Scenes
 				main.allAnimals = Enum.GetNames<MiniGameAnimalType>().Select(name => C<RestaurantClientBehaviour>("Prefabs/" + name, 0, 0, typeof(Animation), typeof(BoxCollider))).Select(client => (client.thinkingCloud = cloud, client.gameObject).gameObject).ToList();
 				break;
 			case "ForParents":
-				O("ForParents", 0, 0, typeof(AllBackButtonBehaviour));
+				O("ForParents", 0, 0, typeof(AllBackButtonBehaviour), typeof(ForParentManager), typeof(Animation));
 				O("ForParents/ReturnButton", -5, 3, typeof(ReturnToMainBehaviour));
+				O("ForParents/ShowPromotionToggle", 0, 2, typeof(OptionToggleButton));
+				O("ForParents/ShowPromotionToggle/Back", 0, 0, typeof(tk2dSprite));
+				O("ForParents/ShowPromotionToggle/Text", 0, 0, typeof(tk2dTextMesh));
+				O("ForParents/ReviewUs", -2, 0, typeof(ReviewUsButtonBehaviour));
+				O("ForParents/Subscribe", 0, 0, typeof(SubscribeButtonBehaviour));
+				O("ForParents/Like", 2, 0, typeof(LikeButton));
+				O("ForParents/TextBar", 0, -2, typeof(TextBarBehaviour), typeof(TextMesh));
+
 				break;
 			default: O("BackButton", 0, 0, typeof(BackButtonBehaviour)); break;
 		}

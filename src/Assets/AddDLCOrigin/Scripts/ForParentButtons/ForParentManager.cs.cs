@@ -18,6 +18,10 @@ public partial class ForParentManager : MonoBehaviour {
 	
 	void init()
 	{
+		showPromotionToggle = transform.FindChild("ShowPromotionToggle").GetComponent<OptionToggleButton>();
+		showPromotionToggle.toggle(PlayerPrefs.GetInt("showPromotion", 1) == 1);
+		showPromotionToggle.addExternalListener(gameObject);
+		PlayAnimation();
 	}
 
 	void LateUpdate(){
@@ -25,10 +29,14 @@ public partial class ForParentManager : MonoBehaviour {
 	}
 	
 	void PlayAnimation() {
+		if(animationPlayed)
+			return;
+		animationPlayed = true;
+		animation.Play("forParentsIn");
 	}
 
 	void OnToggleButton(OptionToggleButton button){
-
+		PlayerPrefs.SetInt("showPromotion", 1 - PlayerPrefs.GetInt("showPromotion", 1));
 	}
 	
 }

@@ -14,5 +14,6 @@ public class ReviewUsButtonBehaviour : MonoBehaviour {
 	}
 	
 	void OnTouch(UnityInputDetectorTouch t){
+		Application.OpenURL(reviewUsLink);
 	}
 }

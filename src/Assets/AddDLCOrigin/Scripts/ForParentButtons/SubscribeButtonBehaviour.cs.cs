@@ -14,5 +14,6 @@ public class SubscribeButtonBehaviour : MonoBehaviour {
 	}
 	
 	void OnTouch(UnityInputDetectorTouch t){
+		Application.OpenURL(subscribeLink);
 	}
 }

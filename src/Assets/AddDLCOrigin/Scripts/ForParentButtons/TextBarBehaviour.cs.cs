@@ -9,7 +9,8 @@ public class TextBarBehaviour : MonoBehaviour {
     TouchScreenKeyboard keyboard;
 	
 	// Use this for initialization
-	void Start () {	
+	void Start () {
+		inputText = GetComponent<TextMesh>();
 	}
 	
 	// Update is called once per frame
@@ -28,6 +29,14 @@ public class TextBarBehaviour : MonoBehaviour {
 	
 	void UpdateTextBox()
     {
+		if(keyboard == null)
+			return;
+		inputText.text = keyboard.text;
+		if(keyboard.done)
+		{
+			GetText();
+			keyboard = null;
+		}
     }
 
 	public void GetText()

@@ -24,21 +24,24 @@ public class LikeButton : MonoBehaviour {
 	
 	void Update()
     {
-
+		if(isOpeningFacebookPage && !leftApp)
+			Application.OpenURL(facebookPageUrl);
+		isOpeningFacebookPage = false;
 	}
 	
 	void OnTouchRelease(UnityInputDetectorTouch touch)
 	{
-
+		isOpeningFacebookPage = true;
+		OpenFacebookPageOnAndroid();
 	}
 	
 	void OnApplicationPause()
 	{
-
+		leftApp = isOpeningFacebookPage;
 	}
 	
 	void OpenFacebookPageOnAndroid()
 	{
-	
+		Application.OpenURL(facebookPageUrlApp);
 	}
 }

@@ -1,0 +1,29 @@
+using System.Linq;
+using Xunit;
+
+public class ParentsTests
+{
+	const string Toggle = "ForParents/ShowPromotionToggle";
+
+	[Fact]
+	public void TheToggleSwitchesItsSpriteAndTextAndBack()
+	{
+		Assert.Contains("animation ForParents forParentsIn\n" + string.Concat(new[] { "On", "Off", "On" }.Select(state => $"{Toggle} (0, 2, 0)\n{Toggle}/Back (0, 2, 0) sprite:toggle{state}\n{Toggle}/Text (0, 2, 0) text:{state}\n")),
+			Host.Run($"level ForParents;frames 2;show {Toggle};touch {Toggle};show {Toggle};touch {Toggle};show {Toggle}"));
+	}
+
+	[Theory]
+	[InlineData("touch ForParents/ReviewUs", "url https://itunes.apple.com/us/app/example-app/id000000000?mt=8\n")]
+	[InlineData("touch ForParents/Subscribe", "url https://itunes.apple.com/cn/app/example-subscribe-app/id000000001?mt=8\n")]
+	[InlineData("release ForParents/Like", "url fb://profile/100000000000000\nurl https://www.facebook.com/examplestudio\n")]
+	public void AButtonOpensItsPage(string touch, string urls)
+	{
+		Assert.EndsWith(urls, Host.Run($"level ForParents;frames 2;{touch};frames 2"));
+	}
+
+	[Fact]
+	public void TheTextBarShowsWhatIsTyped()
+	{
+		Assert.EndsWith("keyboard \nForParents/TextBar (0, -2, 0) text:hello there\n", Host.Run("level ForParents;frames 2;touch ForParents/TextBar;type hello there;frames 1;show ForParents/TextBar"));
+	}
+}
