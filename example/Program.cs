@@ -83,8 +83,7 @@ static class Scenes
 				}
 				O("Restaurant/Floor0/DishBin", -5, 0, typeof(DishBinBehaviour), typeof(PackedSprite), typeof(BoxCollider));
 				O("Restaurant/Floor0/DishBin/Glow", 0, 0);
-				for (int i = 0; i < 2; i++) C<SitBehaviour>
-($"Restaurant/Sit{i}", 6 + 2 * i, 0).sitId = i;
+				for (int i = 0; i < 2; i++) C<SitBehaviour>($"Restaurant/Sit{i}", 6 + 2 * i, 0).sitId = i;
 				O("Restaurant/Car", 10, 0, typeof(CarSetBehaviour), typeof(Animation));
 				O("Restaurant/Car/Body", 0, 0, typeof(Animation));
 				O("Restaurant/Car/PassengerMarker", 0, 1);
@@ -94,7 +93,6 @@ static class Scenes
 				for (int i = 0; i < 2; i++) C<PackedSprite>("Restaurant/Floor0/Candles/Light" + i, i, 0).hidden = true;
 				O("Restaurant/Floor1/Lantern", 4, 2, typeof(LanternBehaviour));
 				O("Restaurant/Floor1/Lantern/Light", 0, 0).SetActive(false);
-
 				O("Prefabs", 0, 0).SetActive(false);
 				GameObject cloud = O("Prefabs/ThinkingCloud", 0, 0, typeof(ThinkingCloudBehaviour));
 				O("Prefabs/ThinkingCloud/Icon", 0, 0, typeof(PackedSprite));
@@ -110,7 +108,6 @@ static class Scenes
 				O("ForParents/Subscribe", 0, 0, typeof(SubscribeButtonBehaviour));
 				O("ForParents/Like", 2, 0, typeof(LikeButton));
 				O("ForParents/TextBar", 0, -2, typeof(TextBarBehaviour), typeof(TextMesh));
-
 				break;
 			default: O("BackButton", 0, 0, typeof(BackButtonBehaviour)); break;
 		}
@@ -134,8 +131,7 @@ static class Scenes
 
 	static T C<T>(string path, float x, float y, params Type[] more) where T : Component => O(path, x, y, more.Prepend(typeof(T)).ToArray()).GetComponent<T>();
 
-	public static void Show(
-Transform shown)
+	public static void Show(Transform shown)
 	{
 		foreach (Transform t in shown.GetComponentsInChildren<Transform>(true))
 			Console.WriteLine(string.Join(" ", new[] { t.path, t.position.ToString(), t.gameObject.activeInHierarchy ? "" : "inactive" }

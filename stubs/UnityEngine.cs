@@ -100,7 +100,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 		public void Invoke(string method, float time) => InvokeRepeating(method, time, 0);
 		public void InvokeRepeating(string method, float time, float rate) => Engine.invokes.Add(new Engine.Call { target = this, method = method, time = Time.time + time, rate = rate });
-		public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.target == this);
 	}
 
 	public class RequireComponent : Attribute { public Type type; public RequireComponent(Type type) { this.type = type; } }
@@ -201,7 +200,6 @@ namespace UnityEngine
 
 		public static void Quit()
 		{
-			foreach (MonoBehaviour b in Behaviours()) Send(b, "OnApplicationQuit");
 			Destroy(objects.ToList());
 		}
 

@@ -15,6 +15,12 @@ public class FloorAndPlateTests
 		Assert.Contains("Camera " + camera, Host.Run(commands + ";frames 20;show Camera"));
 	}
 
+	[Fact]
+	public void OnArrivalOnAFloorItsSatisfiedGuestsShow()
+	{
+		Assert.EndsWith("animation dog(Clone) happy\nsound happySound\n", Host.Run(Started + "70;drag 0 -6;frames 20", null, Host.DogInChairTwo.Replace("Count='0'", "Count='1'")));
+	}
+
 	static string RunWithPlateZeroDirty(string commands, string folder) => Host.Run("level Main;frames 2;touch DirtyPlates/Place0/Plate;frames 2;" + commands, folder, Host.DogInChairTwo);
 
 	[Fact]
