@@ -205,7 +205,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			List<MonoBehaviour> all = Behaviours();
+			List<MonoBehaviour> all = objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
 			foreach (string method in new[] { "Start", "Update", "LateUpdate" })
 				foreach (MonoBehaviour b in all.Where(b => b.enabled && b.gameObject.components.Contains(b) && objects.Contains(b.gameObject) && b.gameObject.activeInHierarchy))
 				{
@@ -223,7 +223,6 @@ namespace UnityEngine
 			if (Application.levelToLoad != null) Load(Application.levelToLoad);
 		}
 
-		static List<MonoBehaviour> Behaviours() => objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
 
 		internal static void Awake(Component c)
 		{
