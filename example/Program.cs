@@ -44,7 +44,7 @@ for (string line; (line = Console.ReadLine()) != null && line != "quit";)
 }
 Engine.Quit();
 
-static class Scenes
+public static class Scenes
 {
 	static Dictionary<string, GameObject> made;
 
@@ -88,7 +88,13 @@ static class Scenes
 				O("Restaurant/Car/Body", 0, 0, typeof(Animation));
 				O("Restaurant/Car/PassengerMarker", 0, 1);
 				O("Restaurant/Panda", -8, 0, typeof(PandaBehaviour), typeof(Animation));
-				foreach (string part in new[] { "HandDown", "HandUp", "Head", "Head/Mouth", "Head/Eyes" }) O("Restaurant/Panda/" + part, 0, 0, typeof(PackedSprite));
+				O("Restaurant/Floor0/CheesePlate", -3, 2, typeof(CheesePlateBehaviour), typeof(PackedSprite));
+				O("Restaurant/Floor0/CheesePlate/MouseHouse2_Cheese", 0, 0, typeof(PackedSprite), typeof(BoxCollider));
+				O("Restaurant/Floor0/Mouse", 3, 0, typeof(MouseBehaviour));
+				O("Restaurant/Floor0/Spider", 0, 5, typeof(SpiderBehaviour), typeof(Animation));
+				O("Restaurant/Floor0/Spider/Web", 0, 0);
+				foreach (string part in new[] { "Panda/HandDown", "Panda/HandUp", "Panda/Head", "Panda/Head/Mouth", "Panda/Head/Eyes", "Floor0/Mouse/MouseRolyPoly", "Floor0/Mouse/Smoke", "Floor0/Spider/Smoke", "Floor0/Spider/Spider0", "Floor0/Spider/Spider1" })
+					O("Restaurant/" + part, 0, 0, typeof(PackedSprite));
 				O("Restaurant/Floor0/Candles", 4, 2, typeof(CandlesBehaviour));
 				for (int i = 0; i < 2; i++) C<PackedSprite>("Restaurant/Floor0/Candles/Light" + i, i, 0).hidden = true;
 				O("Restaurant/Floor1/Lantern", 4, 2, typeof(LanternBehaviour));

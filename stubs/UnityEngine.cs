@@ -56,7 +56,6 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type t)
 		{
-			foreach (RequireComponent r in t.GetCustomAttributes(typeof(RequireComponent), true)) AddComponent(r.type);
 			Component c = (Component)Activator.CreateInstance(t);
 			c.gameObject = this;
 			components.Add(c);
@@ -74,11 +73,9 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public Collider collider => GetComponent<Collider>();
 		public Animation animation => GetComponent<Animation>();
-		public AudioSource audio => GetComponent<AudioSource>();
 		public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
 			=> transform.descendants.Where(d => includeInactive || d.gameObject.activeInHierarchy).SelectMany(d => d.gameObject.GetComponents<T>()).ToArray();
-		public void SendMessage(string method, object value = null) => gameObject.SendMessage(method, value);
 	}
 
 	public class Transform : Component
@@ -90,7 +87,7 @@ namespace UnityEngine
 		public string path => parent == null ? name : parent.path + "/" + name;
 		internal IEnumerable<Transform> descendants => children.SelectMany(c => c.descendants).Prepend(this);
 		internal IEnumerable<Transform> children => Engine.objects.Select(g => g.transform).Where(t => t.parent == this);
-		public Transform FindChild(string path) => path.Split('/').Aggregate(this, (t, n) => t?.children.FirstOrDefault(c => c.name == n));
+		public Transform FindChild(string name) => children.FirstOrDefault(c => c.name == name);
 	}
 
 	public class Behaviour : Component { public bool enabled = true; }
@@ -126,7 +123,6 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public void PlayOneShot(AudioClip clip) => PlayClipAtPoint(clip, transform.position);
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => Console.WriteLine("sound " + clip);
 	}
 
@@ -163,7 +159,6 @@ namespace UnityEngine
 
 	public static class Time { public static float deltaTime = 1 / 30f, time; }
 	public static class Random { public static int Range(int min, int max) => System.Random.Shared.Next(min, max); }
-	public static class Resources { public static AudioClip Load(string path) => new AudioClip { name = path }; }
 
 	public static class Mathf
 	{

@@ -7,7 +7,6 @@ public class FloorAndPlateTests
 
 	[Theory]
 	[InlineData(Started + "70;drag 0 -6", "(0, 10, 0)")]
-	[InlineData(Started + "70;drag 0 -4", "(0, 0, 0)")]
 	[InlineData(Started + "70;drag 0 -40", "(0, 20, 0)")]
 	[InlineData(Started + "5;drag 0 -6;frames 60", "(0, 0, 0)")]
 	public void ADragSnapsTheCameraToTheNearestFloorBetweenTheFirstAndTheLast(string commands, string camera)

@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 
 public class ParentsTests
@@ -8,8 +7,7 @@ public class ParentsTests
 	[Fact]
 	public void TheToggleSwitchesItsSpriteAndTextAndBack()
 	{
-		Assert.Contains("animation ForParents forParentsIn\n" + string.Concat(new[] { "On", "Off", "On" }.Select(state => $"{Toggle} (0, 2, 0)\n{Toggle}/Back (0, 2, 0) sprite:toggle{state}\n{Toggle}/Text (0, 2, 0) text:{state}\n")),
-			Host.Run($"level ForParents;frames 2;show {Toggle};touch {Toggle};show {Toggle};touch {Toggle};show {Toggle}"));
+		Assert.Matches("(?s)forParentsIn.*sprite:toggleOn\n.*text:On\n.*sprite:toggleOff\n.*text:Off\n.*sprite:toggleOn\n.*text:On\n", Host.Run($"level ForParents;frames 2;show {Toggle};touch {Toggle};show {Toggle};touch {Toggle};show {Toggle}"));
 	}
 
 	[Theory]

@@ -31,27 +31,14 @@ public class RestaurantTests
 	public void TheGuestsAnimalsRepeatOnlyAfterAllCame()
 	{
 		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
-		GameObject prefabs = new GameObject("Prefabs");
-		prefabs.SetActive(false);
-		MainBehaviour main = new GameObject("Restaurant").AddComponent<MainBehaviour>();
-		main.allAnimals = new System.Collections.Generic.List<GameObject>();
-		GameObject cloud = new GameObject("ThinkingCloud");
-		cloud.AddComponent<ThinkingCloudBehaviour>();
-		foreach (string animal in System.Enum.GetNames<MiniGameAnimalType>())
-		{
-			GameObject prefab = new GameObject(animal);
-			prefab.transform.parent = prefabs.transform;
-			prefab.AddComponent<RestaurantClientBehaviour>().thinkingCloud = cloud;
-			main.allAnimals.Add(prefab);
-			new GameObject("Sit").AddComponent<SitBehaviour>();
-		}
-		GameObject car = new GameObject("Car");
-		car.AddComponent<Animation>();
-		car.AddComponent<CarSetBehaviour>();
-		new GameObject("Body").transform.parent = car.transform;
-		new GameObject("PassengerMarker").transform.parent = car.transform;
+		Engine.buildScene = Scenes.Build;
+		Engine.Load("Main");
 		Engine.Frame();
-		for (int i = 0; i < 4; i++) main.tryToAddNewAnimal();
-		Assert.Equal(4, car.transform.GetComponentsInChildren<RestaurantClientBehaviour>(true).Select(c => c.animalType).Distinct().Count());
+		for (int i = 0; i < 4; i++)
+		{
+			foreach (SitBehaviour sit in Object.FindObjectsOfType(typeof(SitBehaviour))) sit.hasAnimalOn = false;
+			((MainBehaviour)Object.FindObjectOfType(typeof(MainBehaviour))).tryToAddNewAnimal();
+		}
+		Assert.Equal(4, GameObject.Find("Car").transform.GetComponentsInChildren<RestaurantClientBehaviour>(true).Select(c => c.animalType).Distinct().Count());
 	}
 }

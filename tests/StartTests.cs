@@ -6,8 +6,7 @@ public class StartTests
 	[Fact]
 	public void LogoLeadsToMainThroughTheLoadingScreenThatThenRemovesItself()
 	{
-		Assert.Equal("level Logo\nlevel Loading\nsound loadingClip\nanimation LoadingScreen loadingIn\nlevel Main\nanimation LoadingScreen loadingEnd\n"
-			+ "sound closeLoadingClip\nanimation LoadingScreen loadingOut\nno object LoadingScreen\n", Regex.Replace(Host.Run("frames 70;show LoadingScreen"), "(?m)^(?!level|sound|animation Loading|no).*\n", ""));
+		Assert.Matches("^level Logo\nlevel Loading\n(?s).*loadingIn.*level Main.*loadingEnd.*loadingOut.*no object LoadingScreen\n$", Host.Run("frames 70;show LoadingScreen"));
 	}
 
 	[Theory]

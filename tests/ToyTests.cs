@@ -19,4 +19,18 @@ public class ToyTests
 	{
 		Assert.Equal(2, Regex.Matches(Host.Run("level Main;frames 2;release Restaurant/Panda;frames 300"), "animation Panda (waving|blinking)").Count);
 	}
+
+	[Fact]
+	public void TheMouseTakesTheCheeseThatComesBackWhenTheMouseIsCaught()
+	{
+		const string cheese = "show Restaurant/Floor0/CheesePlate/MouseHouse2_Cheese";
+		Assert.Matches("(?s)sound mouseEatClip.* hidden collider-off\nsound mouseTouchClip\nanimation Smoke smoke\n.* shown\n$", Host.Run($"level Main;frames 160;{cheese};touch Restaurant/Floor0/Mouse/MouseRolyPoly;{cheese}"));
+	}
+
+	[Fact]
+	public void TheSpiderDropsAndHidesAgainAndGoesUpInSmokeWhenTouched()
+	{
+		const string spider = "touch Restaurant/Floor0/Spider/Spider0";
+		Assert.Matches("(?s)spiderDown.*spiderUp.*spiderDown.*sound spiderTouchedSound\nanimation Smoke smoke\n$", Host.Run($"level Main;frames 760;{spider};frames 450;{spider}"));
+	}
 }

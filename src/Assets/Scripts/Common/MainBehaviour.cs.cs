@@ -97,16 +97,10 @@ public class MainBehaviour : MonoBehaviour
 
     public static void setOverrideMinigame(string minigameSuffix)
     {
-		minigameOverride = minigameSuffix;
 	}
     
     void checkMinigameOverride(RestaurantClientBehaviour touchedRestaurantClient)
     {
-		if(minigameOverride == null)
-			return;
-		foreach(RestaurantClientBehaviour.GameType gameType in System.Enum.GetValues(typeof(RestaurantClientBehaviour.GameType)))
-			if(gameType.ToString().EndsWith(minigameOverride))
-				touchedRestaurantClient.gameType = gameType;
     }
 	
 	void OnTouchRelease(UnityInputDetectorTouch touch)

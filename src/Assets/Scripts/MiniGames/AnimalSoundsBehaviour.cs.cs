@@ -24,6 +24,5 @@ public class AnimalSoundsBehaviour : MonoBehaviour
 
 	public void playSound(MiniGameAnimalType animal, AnimalSound type)
 	{
-		audio.PlayOneShot((AudioClip)Resources.Load("Sounds/" + animal + "_" + type));
 	}
 }

@@ -6,6 +6,7 @@ public class CheesePlateBehaviour : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		mouse = (MouseBehaviour)FindObjectOfType(typeof(MouseBehaviour));
 	}
 	
 	// Update is called once per frame
@@ -13,5 +14,6 @@ public class CheesePlateBehaviour : MonoBehaviour {
 	}
 	
 	void OnTouch(UnityInputDetectorTouch t){
+		mouse.PlayAnimationPeriodically();
 	}
 }

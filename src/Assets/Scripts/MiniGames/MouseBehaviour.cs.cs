@@ -18,6 +18,11 @@ public partial class MouseBehaviour : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
+		mouse = transform.FindChild("MouseRolyPoly").GetComponent<PackedSprite>();
+		mouseEffect = transform.FindChild("Smoke").GetComponent<PackedSprite>();
+		plate = ((CheesePlateBehaviour)FindObjectOfType(typeof(CheesePlateBehaviour))).GetComponent<PackedSprite>();
+		mouse.Hide();
+		InvokeRepeating("PlayAnimationPeriodically", 5, 20);
 	}
 	
 	// Update is called once per frame
@@ -27,10 +32,20 @@ public partial class MouseBehaviour : MonoBehaviour
 	
 	void OnTouch(UnityInputDetectorTouch t)
 	{	
+		if(beenCaught)
+			return;
+		beenCaught = true;
+		AudioSource.PlayClipAtPoint(mouseTouchClip, transform.position);
+		PlaySmokeEffectAndDisappear();
+		ShowCheese();
 	}
 
 	public void PlayAnimationPeriodically()
 	{
+		beenCaught = false;
+		mouse.transform.localPosition = Vector3.zero;
+		mouse.Show();
+		PlayMouseStealingCheese();
 	}
 
 	public void PlayRunInAnimation()
@@ -48,6 +63,7 @@ public partial class MouseBehaviour : MonoBehaviour
 
 	void PlayRunningForOneSecond()
 	{
+		AudioSource.PlayClipAtPoint(mouseRunClip, transform.position);
 	}
 
 	void HideCheese()
@@ -73,10 +89,13 @@ public partial class MouseBehaviour : MonoBehaviour
 
 	void PlaySmokeEffect()
     {
+		mouseEffect.PlayAnim("smoke");
 	}
 
 	void PlaySmokeEffectAndDisappear()
 	{
+		PlaySmokeEffect();
+		mouse.Hide();
 	}
 
 	void PlayMouseRunning()
@@ -85,13 +104,20 @@ public partial class MouseBehaviour : MonoBehaviour
 
 	void PlayMouseStealingCheese()
     {
+		mouse.PlayAnim("stealing");
+		AudioSource.PlayClipAtPoint(mouseEatClip, transform.position);
+		HideCheese();
+		Invoke("PlayMouseRunningWithCheese", 1);
 	}
 
 	void PlayMouseRunningWithCheese()
 	{
+		mouse.PlayAnim("runningWithCheese");
+		PlayRunInAnimation();
     }
 
 	void MouseRunningAwayDel(SpriteBase sb)
 	{
+		sb.Hide();
     }
 }

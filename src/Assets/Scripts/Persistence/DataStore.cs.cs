@@ -63,8 +63,5 @@ public class DataStore {
 	{
 		lastPatientId = restaurantClient.clientId;
 		lastPatientChairId = restaurantClient.chairId;
-		GameType = restaurantClient.gameType;
-		AnimalType = restaurantClient.animalType;
-		lastGameIndex = (int)restaurantClient.gameType;
 	}
 }
