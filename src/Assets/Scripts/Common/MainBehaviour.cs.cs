@@ -47,13 +47,9 @@ public class MainBehaviour : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-		buildingScrolling = (BuildingScrollingBehaviour)FindObjectOfType(typeof(BuildingScrollingBehaviour));
 		carSet = (CarSetBehaviour)FindObjectOfType(typeof(CarSetBehaviour));
 		allChairs = (ChairBehaviour[])FindObjectsOfType(typeof(ChairBehaviour));
 		allSits = (SitBehaviour[])FindObjectsOfType(typeof(SitBehaviour));
-		trashBinSet = (TrashBinSetBehaviour)FindObjectOfType(typeof(TrashBinSetBehaviour));
-		allDishBins = (DishBinBehaviour[])FindObjectsOfType(typeof(DishBinBehaviour));
-		tables = (TableBehaviour[])FindObjectsOfType(typeof(TableBehaviour));
 		if(firstRun)
 			firstRunInit();
 		DataPersistence.shareDataPersistence().loadData();
@@ -116,7 +112,6 @@ public class MainBehaviour : MonoBehaviour
     {
 		ignoreTouch = true;
 		AudioSource.PlayClipAtPoint(clickSound, transform.position);
-		checkMinigameOverride(restaurantClient);
 		DataStore.shareDataStore().storeData(restaurantClient);
 		startGame(restaurantClient.gameType);
 	}

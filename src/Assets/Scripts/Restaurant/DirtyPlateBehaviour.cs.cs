@@ -15,7 +15,6 @@ public class DirtyPlateBehaviour : MonoBehaviour
 	
 	// Use this for initialization
 	void Start () {
-		init();
 	}
 
 	// Update is called once per frame
@@ -73,8 +72,6 @@ public class DirtyPlateBehaviour : MonoBehaviour
 
 	void init()
 	{
-		dirtyPlatesGame = (DirtyPlatesGameBehaviour)FindObjectOfType(typeof(DirtyPlatesGameBehaviour));
-		plateSprite = GetComponent<PackedSprite>();
 	}
 
 	public void setDirty(bool isDirty)

@@ -10,7 +10,6 @@ public class DirtyPlatesGameBehaviour : MonoBehaviour
 	void Start ()
     {
 		plates = new List<DirtyPlateBehaviour>(GetComponentsInChildren<DirtyPlateBehaviour>(true));
-		dishBins = new List<DishBinBehaviour>((DishBinBehaviour[])FindObjectsOfType(typeof(DishBinBehaviour)));
 	}
 	
 	// Update is called once per frame
