@@ -16,7 +16,7 @@ for (string line; (line = Console.ReadLine()) != null && line != "quit";)
 	try
 	{
 		GameObject target = a[0] is "touch" or "release" or "show" ? GameObject.Find(a[1]) ?? throw new Exception("no object " + a[1]) : null;
-		Vector3 at = a.Length > 3 ? new Vector3(float.Parse(a[2]), float.Parse(a[3]), target.transform.position.z) : target?.transform.position ?? Vector3.zero;
+		Vector3 at = a.Length > 3 && target != null ? new Vector3(float.Parse(a[2]), float.Parse(a[3]), target.transform.position.z) : target?.transform.position ?? Vector3.zero;
 		switch (a[0])
 		{
 			case "frames": for (int i = int.Parse(a[1]); i > 0; i--) Engine.Frame(); break;
@@ -59,6 +59,7 @@ public static class Scenes
 				O("Camera", 0, 30, typeof(Camera), typeof(BuildingScrollingBehaviour));
 				O("StartScreen", 0, 30, typeof(StartAnimationBehaviour), typeof(SoundBehavior));
 				O("StartScreen/PlayButton", 0, 0, typeof(Animation), typeof(BoxCollider));
+				C<AddLockShakerBehaviour>("LockedGame", 0, 0).addLock = O("Lock", 0, 0, typeof(AddLockBehaviour), typeof(Animation));
 				O("UIButtons", 0, 0);
 				O("CrossPromotion", 0, 0, typeof(CrossPromotionScript));
 				O("PromotionScreen", 0, 0, typeof(screenPromotionScript));
@@ -94,7 +95,7 @@ public static class Scenes
 				O("Restaurant/Floor0/Spider", 0, 5, typeof(SpiderBehaviour), typeof(Animation));
 				O("Restaurant/Floor0/Spider/Web", 0, 0);
 				foreach (string part in new[] { "Panda/HandDown", "Panda/HandUp", "Panda/Head", "Panda/Head/Mouth", "Panda/Head/Eyes", "Floor0/Mouse/MouseRolyPoly", "Floor0/Mouse/Smoke", "Floor0/Spider/Smoke", "Floor0/Spider/Spider0", "Floor0/Spider/Spider1" })
-					O("Restaurant/" + part, 0, 0, typeof(PackedSprite));
+					C<PackedSprite>("Restaurant/" + part, 0, 0).hidden = part.EndsWith("Spider1");
 				O("Restaurant/Floor0/Candles", 4, 2, typeof(CandlesBehaviour));
 				for (int i = 0; i < 2; i++) C<PackedSprite>("Restaurant/Floor0/Candles/Light" + i, i, 0).hidden = true;
 				O("Restaurant/Floor1/Lantern", 4, 2, typeof(LanternBehaviour));

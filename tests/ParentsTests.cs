@@ -22,6 +22,6 @@ public class ParentsTests
 	[Fact]
 	public void TheTextBarShowsWhatIsTyped()
 	{
-		Assert.EndsWith("keyboard \nForParents/TextBar (0, -2, 0) text:hello there\n", Host.Run("level ForParents;frames 2;touch ForParents/TextBar;type hello there;frames 1;show ForParents/TextBar"));
+		Assert.EndsWith("keyboard \nForParents/TextBar (0, -2, 0) text:Mia, 4 years old\n", Host.Run("level ForParents;frames 2;touch ForParents/TextBar;type Mia, 4 years old;frames 1;show ForParents/TextBar"));
 	}
 }

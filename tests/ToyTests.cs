@@ -14,6 +14,14 @@ public class ToyTests
 		Assert.EndsWith(lightOut, output);
 	}
 
+	[Theory]
+	[InlineData("Lock")]
+	[InlineData("LockedGame")]
+	public void ReleasingALockOrWhatItLocksShakesTheLock(string released)
+	{
+		Assert.EndsWith("animation Lock default\nanimation Lock lock_tab\nanimation Lock lock_idle\n", Host.Run("level Main;frames 2;release " + released));
+	}
+
 	[Fact]
 	public void ThePandaPlaysWhenTouchedAndNowAndThenByItself()
 	{

@@ -12,6 +12,7 @@ public class AddLockBehaviour : MonoBehaviour {
 	
 	void OnTouchRelease(UnityInputDetectorTouch touch)
 	{
+		shakeLock();
 	}
 	
 	public void shakeLock()

@@ -15,5 +15,6 @@ public class AddLockShakerBehaviour : MonoBehaviour {
 	
 	void OnTouchRelease(UnityInputDetectorTouch touch)
 	{
+		addLock.GetComponent<AddLockBehaviour>().shakeLock();
 	}
 }
