@@ -117,6 +117,7 @@ namespace UnityEngine
 	public enum QueueMode { CompleteOthers }
 	public class Animation : Behaviour
 	{
+		public bool isPlaying;
 		public void Play(string animation = "default") => Console.WriteLine($"animation {name} {animation}");
 		public void PlayQueued(string animation, QueueMode mode = QueueMode.CompleteOthers) => Play(animation);
 	}

@@ -32,7 +32,7 @@ public class ToyTests
 	public void TheMouseTakesTheCheeseThatComesBackWhenTheMouseIsCaught()
 	{
 		const string cheese = "show Restaurant/Floor0/CheesePlate/MouseHouse2_Cheese";
-		Assert.Matches("(?s)sound mouseEatClip.* hidden collider-off\nsound mouseTouchClip\nanimation Smoke smoke\n.* shown\n$", Host.Run($"level Main;frames 160;{cheese};touch Restaurant/Floor0/Mouse/MouseRolyPoly;{cheese}"));
+		Assert.Matches("(?s)sound mouseEatClip.* hidden collider-off\nsound mouseTouchClip\nanimation Smoke smoke\n.* \\(-3.* shown\n$", Host.Run($"level Main;frames 160;{cheese};touch Restaurant/Floor0/Mouse/MouseRolyPoly;{cheese}"));
 	}
 
 	[Fact]

@@ -27,6 +27,8 @@ public class LoadingScreenBehaviour : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
+		if(animation.isPlaying)
+			return;
 		switch(state)
 		{
 		case State.IN: actionStateIn(); break;

@@ -28,8 +28,8 @@ public class MainBehaviour : MonoBehaviour
 	
 	
 	
-	ChairBehaviour[] allChairs;
-	SitBehaviour[] allSits;
+	public ChairBehaviour[] allChairs;
+	public SitBehaviour[] allSits;
 	
 	TrashBinSetBehaviour trashBinSet;
 	DishBinBehaviour[] allDishBins;
@@ -50,6 +50,8 @@ public class MainBehaviour : MonoBehaviour
 		carSet = (CarSetBehaviour)FindObjectOfType(typeof(CarSetBehaviour));
 		allChairs = (ChairBehaviour[])FindObjectsOfType(typeof(ChairBehaviour));
 		allSits = (SitBehaviour[])FindObjectsOfType(typeof(SitBehaviour));
+		System.Array.Sort(allChairs, (a, b) => a.chairId - b.chairId);
+		System.Array.Sort(allSits, (a, b) => a.sitId - b.sitId);
 		if(firstRun)
 			firstRunInit();
 		DataPersistence.shareDataPersistence().loadData();

@@ -71,7 +71,7 @@ public partial class MouseBehaviour : MonoBehaviour
 		Transform cheese = plate.transform.FindChild("MouseHouse2_Cheese");
 
 		PackedSprite ps = cheese.GetComponent<PackedSprite>();
-		ps.transform.position = Vector3.zero;
+		ps.transform.localPosition = Vector3.zero;
 		ps.collider.enabled = false;
 		ps.Hide();
 		ps.collider.enabled = false;

@@ -177,7 +177,7 @@ public class DataPersistence
 	void loadAnimalsOnSitInformation(XmlDocument xmlDocument)
 	{
 		foreach(XmlElement animal in xmlDocument.DocumentElement[onSitStr].ChildNodes)
-			setAnimalToSit(readAnimal(animal), (SitBehaviour[])Object.FindObjectsOfType(typeof(SitBehaviour)));
+			setAnimalToSit(readAnimal(animal), mainBehaviour.allSits);
 	}
 	
 	// Load a RestaurantClientBehaviour and make the animal to sit on the Sit given.
@@ -199,7 +199,7 @@ public class DataPersistence
 	void loadAnimalsInChairInformation(XmlDocument xmlDocument)
 	{
 		foreach(XmlElement animal in xmlDocument.DocumentElement[inChairStr].ChildNodes)
-			putAnimalInChair(readAnimal(animal), (ChairBehaviour[])Object.FindObjectsOfType(typeof(ChairBehaviour)));
+			putAnimalInChair(readAnimal(animal), mainBehaviour.allChairs);
 	}
 
 	// Load a RestaurantClientBehaviour and make the animal to sit in Chair given.
