@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public partial class MouseBehaviour : MonoBehaviour
+public class MouseBehaviour : MonoBehaviour
 {
 	PackedSprite mouseEffect;
 	PackedSprite plate;
@@ -74,7 +74,6 @@ public partial class MouseBehaviour : MonoBehaviour
 		ps.transform.localPosition = Vector3.zero;
 		ps.collider.enabled = false;
 		ps.Hide();
-		ps.collider.enabled = false;
 	}
 
 	void ShowCheese()

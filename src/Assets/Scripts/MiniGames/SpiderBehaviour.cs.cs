@@ -43,10 +43,10 @@ public class SpiderBehaviour : MonoBehaviour
 		smokeEffect.PlayAnim("smoke");
 		doAnimalReaction();
 		HideTheSpider(true);
-		SwitchSpiderOrDestory();
+		SwitchSpiderOrDestroy();
 	}
 
-	void SwitchSpiderOrDestory()
+	void SwitchSpiderOrDestroy()
 	{
 		Transform nextSpider = transform.FindChild("Spider" + ++spiderIndex);
 		if(nextSpider == null)

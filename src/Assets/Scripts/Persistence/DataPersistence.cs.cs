@@ -185,13 +185,13 @@ public class DataPersistence
 
 		Transform animal = (Transform)GameObject.Instantiate(mainBehaviour.allAnimals[((int)restaurantClient.animalType)-1].transform);
 		animal.parent = allSits[restaurantClient.sitId].transform;
-		animal.transform.localPosition = new Vector3(0,0,-0.98f);
+		animal.localPosition = new Vector3(0,0,-0.98f);
 		
 		animal.GetComponent<RestaurantClientBehaviour>().clientId = restaurantClient.clientId;
 		animal.GetComponent<RestaurantClientBehaviour>().animalType = restaurantClient.animalType;
 		animal.GetComponent<RestaurantClientBehaviour>().gameType = restaurantClient.gameType;
 		animal.GetComponent<RestaurantClientBehaviour>().sitId = restaurantClient.sitId;
-		allSits[restaurantClient.sitId].GetComponent<SitBehaviour>().hasAnimalOn = true;
+		allSits[restaurantClient.sitId].hasAnimalOn = true;
 		
 		animal.GetComponent<RestaurantClientBehaviour>().satisfiedSoundCount = restaurantClient.satisfiedSoundCount;
 	}

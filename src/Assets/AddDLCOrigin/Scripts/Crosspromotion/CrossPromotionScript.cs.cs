@@ -26,7 +26,7 @@ public class CrossPromotionScript : MonoBehaviour {
 	private int textureRedownloads;
 	private const int textureRedownloadsLimit = 3;
 
-	System.Collections.Generic.Dictionary<SystemLanguage, string> customTextDisctionary;
+	Dictionary<SystemLanguage, string> customTextDictionary;
 
 	private float xmlDataDownloadTime;
 	private float textureDownloadTime;

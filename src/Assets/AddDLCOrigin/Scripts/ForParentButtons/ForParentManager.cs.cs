@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ForParentManager : MonoBehaviour {
+public class ForParentManager : MonoBehaviour {
 
 	OptionToggleButton showPromotionToggle;
 
